@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class LevelLocks1 : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+
+		if (PlayerPrefs.HasKey ("TotalLevelsUnlocked") == false)
+		{
+			PlayerPrefs.SetInt("TotalLevelsUnlocked",1);
+		}
+		PlayerPrefs.DeleteAll();
+		int Number = PlayerPrefs.GetInt ("TotalLevelsUnlocked");
+		// Only locks 11 to 20 are handled here. Lock N is hidden when the count is at least N, so
+		// a count of 13 hides Lock11 to Lock13.
+		for (int VarLevel =11 ; VarLevel<= 20 ; VarLevel++) 
+		{
+			GameObject LOck = GameObject.Find("Lock"+VarLevel);
+			
+			if(Number >= VarLevel)
+			{
+				LOck.SetActive(false);		
+			}
+		}
+
+
+	}
+}

@@ -1,0 +1,84 @@
+using UnityEngine;
+
+public class Sound_RS : MonoBehaviour {
+
+	public GUITexture Sound_Btn;
+	public Texture Sound_Off_Texture;
+	public Texture Sound_On_Texture;
+
+	/// <summary>
+	/// Static, so the on/off state lasts across scene loads. It is false at process start, which
+	/// Start treats as first launch and turns sound on.
+	/// </summary>
+	public static bool Sound;
+
+	/// <summary>
+	/// Set only when the press starts on the button, so pressing elsewhere and releasing on it does
+	/// not toggle.
+	/// </summary>
+	private  bool Is_SoundBtn;
+
+	void Start () 
+	{
+		if(Sound)
+		{
+			
+		}
+		else
+		{
+			Sound = true; 
+			guiTexture.texture = Sound_On_Texture;
+			AudioListener.volume=1f;
+	}
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		if (Input.GetMouseButtonDown(0))
+		{		
+			MovementControl(Input.mousePosition);
+		}
+
+		if (Input.GetMouseButtonUp(0))
+		{		
+			MovementControl2(Input.mousePosition);
+		}
+	
+	}
+
+	void MovementControl(Vector2 position) 
+	{
+		if(Sound_Btn.GetScreenRect().Contains(position)) 
+		{ 
+			Is_SoundBtn = true;
+		}
+		
+	}
+
+	void MovementControl2(Vector2 position) 
+	{
+		
+		if(Sound_Btn.GetScreenRect().Contains(position) && Is_SoundBtn) 
+		{ 
+
+
+			
+			if(Sound)
+			{
+				Sound = false;
+				guiTexture.texture = Sound_Off_Texture;
+				AudioListener.volume=0;			
+			}
+			else
+			{
+				Sound = true;
+				guiTexture.texture = Sound_On_Texture;
+				AudioListener.volume=1;	
+			}
+		}
+		// Cleared on every release, so each toggle needs a fresh press on the button.
+		Is_SoundBtn = false;
+		
+	}
+}
