@@ -31,7 +31,7 @@ public class AndroidInApps : MonoBehaviour
 	void purchaseSucceededEvent( Prime31.GooglePurchase purchase )
 	{
 		if(purchase.productId == "com.pelleno.jurassicdino.noads")
-			PlayerPrefs.SetInt("NoAdsDone",1);
+			PlayerPrefs.SetInt("NoAdsBuy",1);
 		
 		if(purchase.productId == "com.pelleno.jurassicdino.unlockdinos")
 		{
@@ -83,7 +83,7 @@ public class AndroidInApps : MonoBehaviour
 		foreach( var purchase in purchases )
 		{
 			if(purchase.productId == "com.pelleno.jurassicdino.noads")
-				PlayerPrefs.SetInt("NoAdsDone",1);
+				PlayerPrefs.SetInt("NoAdsBuy",1);
 			
 			if(purchase.productId == "com.pelleno.jurassicdino.unlockdinos")
 			{

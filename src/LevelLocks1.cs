@@ -5,12 +5,11 @@ public class LevelLocks1 : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		if (PlayerPrefs.HasKey ("TotalLevelsUnlocked") == false)
+		if (PlayerPrefs.HasKey (MyGameprefs.UnLckLevels1) == false)
 		{
-			PlayerPrefs.SetInt("TotalLevelsUnlocked",1);
+			PlayerPrefs.SetInt(MyGameprefs.UnLckLevels1,1);
 		}
-		PlayerPrefs.DeleteAll();
-		int Number = PlayerPrefs.GetInt ("TotalLevelsUnlocked");
+		int Number = PlayerPrefs.GetInt (MyGameprefs.UnLckLevels1);
 		// Only locks 11 to 20 are handled here. Lock N is hidden when the count is at least N, so
 		// a count of 13 hides Lock11 to Lock13.
 		for (int VarLevel =11 ; VarLevel<= 20 ; VarLevel++) 

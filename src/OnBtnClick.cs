@@ -113,7 +113,7 @@ public class OnBtnClick : MonoBehaviour
         }
         if (this.gameObject.name == "UnlockAll")
         {
-            GoogleIAB.purchaseProduct("com.pelleno.jurassicdino.unlocklevels");
+            GoogleIAB.purchaseProduct("com.pelleno.jurassicdino.unlockall");
             Debug.Log("alllevels&dinos....");
         }
 
@@ -474,9 +474,7 @@ public class OnBtnClick : MonoBehaviour
         }
         if (this.gameObject.name == "Level14")
         {
-            // The logged text does not always match the level number, so rely on the level name
-            // rather than the log when tracing taps.
-            Debug.Log("10");
+            Debug.Log("14");
             PlayerPrefs.SetInt(MyGameprefs.GameTheme, 1);
             if (PlayerPrefs.GetInt(MyGameprefs.UnLckLevels1) >= 14)
             {
@@ -487,7 +485,7 @@ public class OnBtnClick : MonoBehaviour
         }
         if (this.gameObject.name == "Level15")
         {
-            Debug.Log("10");
+            Debug.Log("15");
             PlayerPrefs.SetInt(MyGameprefs.GameTheme, 1);
             if (PlayerPrefs.GetInt(MyGameprefs.UnLckLevels1) >= 15)
             {
@@ -498,7 +496,7 @@ public class OnBtnClick : MonoBehaviour
         }
         if (this.gameObject.name == "Level16")
         {
-            Debug.Log("10");
+            Debug.Log("16");
             PlayerPrefs.SetInt(MyGameprefs.GameTheme, 1);
             if (PlayerPrefs.GetInt(MyGameprefs.UnLckLevels1) >= 16)
             {
@@ -509,7 +507,7 @@ public class OnBtnClick : MonoBehaviour
         }
         if (this.gameObject.name == "Level17")
         {
-            Debug.Log("10");
+            Debug.Log("17");
             PlayerPrefs.SetInt(MyGameprefs.GameTheme, 1);
             if (PlayerPrefs.GetInt(MyGameprefs.UnLckLevels1) >= 17)
             {
@@ -520,7 +518,7 @@ public class OnBtnClick : MonoBehaviour
         }
         if (this.gameObject.name == "Level18")
         {
-            Debug.Log("10");
+            Debug.Log("18");
             PlayerPrefs.SetInt(MyGameprefs.GameTheme, 1);
             if (PlayerPrefs.GetInt(MyGameprefs.UnLckLevels1) >= 18)
             {
@@ -531,7 +529,7 @@ public class OnBtnClick : MonoBehaviour
         }
         if (this.gameObject.name == "Level19")
         {
-            Debug.Log("10");
+            Debug.Log("19");
             PlayerPrefs.SetInt(MyGameprefs.GameTheme, 1);
             if (PlayerPrefs.GetInt(MyGameprefs.UnLckLevels1) >= 19)
             {

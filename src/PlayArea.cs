@@ -669,7 +669,7 @@ public class PlayArea : MonoBehaviour
     }
 
     /// <summary>
-    /// The unlock count moves only when the finished level is at or below the stored count. The new
+    /// The unlock count moves only when the finished level is at or past the stored count. The new
     /// value is the stored current-level pref plus one, not CurrentLevel plus one. For example,
     /// Current1Level 4 gives UnLckLevels1 5.
     /// </summary>
@@ -678,7 +678,7 @@ public class PlayArea : MonoBehaviour
 
         if ((Application.loadedLevelName == "City_Theme"))
         {
-            if (CityTaskScript.myScript.CurrentLevel <= PlayerPrefs.GetInt(MyGameprefs.UnLckLevels1))
+            if (CityTaskScript.myScript.CurrentLevel >= PlayerPrefs.GetInt(MyGameprefs.UnLckLevels1))
             {
                 PlayerPrefs.SetInt(MyGameprefs.UnLckLevels1, PlayerPrefs.GetInt(MyGameprefs.Current1Level) + 1);
                 print(" " + CityTaskScript.myScript.CurrentLevel);
@@ -687,7 +687,7 @@ public class PlayArea : MonoBehaviour
         }
         else
         {
-            if (ForestTaskScript.myScript.CurrentLevel <= PlayerPrefs.GetInt(MyGameprefs.UnLckLevels2))
+            if (ForestTaskScript.myScript.CurrentLevel >= PlayerPrefs.GetInt(MyGameprefs.UnLckLevels2))
             {
                 PlayerPrefs.SetInt(MyGameprefs.UnLckLevels2, PlayerPrefs.GetInt(MyGameprefs.Current2Level) + 1);
                 print(" " + ForestTaskScript.myScript.CurrentLevel);

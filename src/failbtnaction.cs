@@ -22,14 +22,14 @@ public class failbtnaction : MonoBehaviour {
 	
 		// The target scene name is set before the Loading scene loads, so it must be assigned
 		// first.
-		Loading.levelName = "gameWorking";
+		Loading_RS.levelName = "gameWorking";
 		Application.LoadLevel("Loading");
 	
 	}
 
 	public void Home()
 	{
-		Loading.levelName = "MenuPage";
+		Loading_RS.levelName = "MenuPage";
 		Application.LoadLevel("Loading");
 	
 	}

@@ -275,8 +275,8 @@ public class menuPageScript : MonoBehaviour {
 
 	void playInvoke()
 	{
-		// Play and store both go through the Loading scene with the same target.
-		Loading.levelName="SelectCharacter";
+		// Play and store both go through the Loading scene, each to its own scene.
+		Loading_RS.levelName="SelectCharacter";
 		Application.LoadLevel("Loading");
 	}
 	void settingsInvoke()
@@ -285,7 +285,7 @@ public class menuPageScript : MonoBehaviour {
 	}
 	void storeInvoke()
 	{
-		Loading.levelName="SelectCharacter";
+		Loading_RS.levelName="Store";
 		Application.LoadLevel("Loading");
 	}
 

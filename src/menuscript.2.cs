@@ -11,7 +11,7 @@ public class menuscript : MonoBehaviour
 	public void Play()
 	{
 		// Goes through the Loading scene, which then opens the scene named here.
-		Loading.levelName = "SelectCharacter";
+		Loading_RS.levelName = "SelectCharacter";
 		Application.LoadLevel("Loading");
 	}
 	public void Settings()
@@ -31,7 +31,7 @@ public class menuscript : MonoBehaviour
 	/// </summary>
 	public void Retry()
 	{
-		Loading.levelName = "gameWorking";
+		Loading_RS.levelName = "gameWorking";
 		Application.LoadLevel("Loading");
 	}
 }

@@ -20,7 +20,7 @@ public class storebtnaction : MonoBehaviour
 	/// </summary>
 	public void Home()
 	{
-		Loading.levelName ="MenuPage";
+		Loading_RS.levelName ="MenuPage";
 		Application.LoadLevel("Loading");
 	}
 	/// <summary>
