@@ -9,7 +9,8 @@ using Xunit;
 
 /// <summary>
 /// Each test drives the game's scripts on the engine's stand-in and reads what the game printed;
-/// afterwards the engine, the saved values and the game's statics are as a fresh run's.
+/// afterwards the engine, the saved values and the game's statics are as a fresh run's, and a test
+/// fails where a script threw (the engine prints that and goes on).
 /// </summary>
 public abstract class GameTest : IDisposable
 {
@@ -31,6 +32,7 @@ public abstract class GameTest : IDisposable
 					f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
 			type.TypeInitializer?.Invoke(null, null);
 		}
+		Assert.DoesNotContain("Exception: ", Output);
 	}
 
 	/// <summary>A finger pressed on the object's spot, and released there a frame later.</summary>
