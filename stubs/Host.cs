@@ -153,27 +153,28 @@ namespace UnityEngine
 			pressing = releasing = false;
 			keying = KeyCode.None;
 			if (Input.down && Physics.Raycast(Camera.main.ScreenPointToRay(Input.position), out var hit, float.PositiveInfinity))
-				hit.collider.SendMessage("OnMouseDown");
+				hit.collider.gameObject.SendMessage("OnMouseDown");
 			var scripts = objects.Where(go => go.activeInHierarchy).SelectMany(go => go.components.OfType<MonoBehaviour>()).ToList();
-			foreach (var b in scripts.Where(b => b.enabled && !b.started))
+			foreach (var b in scripts.Where(b => b && b.enabled && !b.started))
 			{
 				b.started = true;
 				Call(b, "Start");
 			}
 			foreach (var b in scripts.Where(b => b && b.enabled && b.gameObject.activeInHierarchy))
 				Call(b, "Update");
-			foreach (var i in Time.timeScale > 0 ? invocations.ToList() : new List<Invocation>())
-			{
-				if (!i.target)
-					invocations.Remove(i);
-				else if ((i.due -= Time.deltaTime) <= 0)
+			if (Time.timeScale > 0)
+				foreach (var i in invocations.ToList())
 				{
-					if (i.repeat < 0)
+					if (!i.target)
 						invocations.Remove(i);
-					i.due += i.repeat;
-					Call(i.target, i.method);
+					else if ((i.due -= Time.deltaTime) <= 0)
+					{
+						if (i.repeat < 0)
+							invocations.Remove(i);
+						i.due += i.repeat;
+						Call(i.target, i.method);
+					}
 				}
-			}
 			if (Application.pending != null)
 				ChangeScene();
 			Input.down = Input.up = false;

@@ -26,7 +26,6 @@ namespace UnityEngine
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
 		public override bool Equals(object o) { return o is Object other ? this == other : base.Equals(o); }
 		public override int GetHashCode() { return base.GetHashCode(); }
-		public override string ToString() { return name; }
 
 		public static void Destroy(Object o)
 		{
@@ -134,7 +133,6 @@ namespace UnityEngine
 		public Renderer renderer { get { return gameObject.renderer; } }
 
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
-		public void SendMessage(string methodName, object value = null) { gameObject.SendMessage(methodName, value); }
 	}
 
 	public class Behaviour : Component
@@ -204,8 +202,8 @@ namespace UnityEngine
 
 		public Rect GetScreenRect()
 		{
-			var p = Camera.main.ViewportToScreenPoint(transform.position);
-			return new Rect(p.x + pixelInset.x, p.y + pixelInset.y, pixelInset.width, pixelInset.height);
+			var p = transform.position;
+			return new Rect(p.x * Screen.width + pixelInset.x, p.y * Screen.height + pixelInset.y, pixelInset.width, pixelInset.height);
 		}
 
 		public Rect GetScreenRect(Camera camera) { return GetScreenRect(); }

@@ -12,7 +12,6 @@ namespace UnityEngine
 
 		public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
 		public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
-		public override string ToString() { return string.Format("({0:0.###}, {1:0.###})", x, y); }
 	}
 
 	public struct Vector3
@@ -74,7 +73,7 @@ namespace UnityEngine
 		public Transform transform { get { return collider ? collider.transform : null; } }
 	}
 
-	public enum KeyCode { None, Backspace, Return, Escape, Space, UpArrow, DownArrow, RightArrow, LeftArrow }
+	public enum KeyCode { None, Escape, LeftArrow }
 
 	public enum RuntimePlatform { Android, IPhonePlayer }
 

@@ -85,7 +85,7 @@ public class iTween : MonoBehaviour
 	{
 		if (kind == "fade")
 			return new Vector3(Number("alpha") ?? Number("a") ?? own.x, 0, 0);
-		if (args[kind == "move" ? "position" : "scale"] is Vector3 whole)
+		if (args[kind == "move" ? "position" : kind] is Vector3 whole)
 			return whole;
 		return new Vector3(Number("x") ?? own.x, Number("y") ?? own.y, Number("z") ?? own.z);
 	}

@@ -109,7 +109,7 @@ public class ScreenTests : GameTest
 		Host.Run(1);
 		Assert.Equal(x - 3, dino.transform.position.x, 3);
 
-		button.SendMessage("OnMouseDown");
+		button.gameObject.SendMessage("OnMouseDown");
 		Host.Run(0.1f);
 		Assert.True(button.transform.localScale.x > 1);
 		Host.Run(0.2f);
@@ -137,7 +137,7 @@ public class ScreenTests : GameTest
 		tile.waterBase = null;
 		tile.transform.parent = Host.Find("Water").transform;
 		Host.Frame();
-		tile.SendMessage("OnWillRenderObject");
+		tile.gameObject.SendMessage("OnWillRenderObject");
 		Assert.Contains("PlanarReflection Water: tile Tile drawn", Output);
 		Assert.Contains("WaterBase Water: tile Tile drawn", Output);
 	}
