@@ -44,6 +44,16 @@ public abstract class GameTest : IDisposable
 		Host.Frame();
 	}
 
+	/// <summary>Taps each button in turn, letting what each tap moves come to rest first.</summary>
+	protected static void Go(params string[] buttons)
+	{
+		foreach (var button in buttons)
+		{
+			Tap(button);
+			Host.Run(1.5f);
+		}
+	}
+
 	protected static float Alpha(string name) { return Host.Find(name).guiTexture.color.a; }
 
 	/// <summary>The game's first scene, run until it has loaded the menu; GameConfigs stays.</summary>

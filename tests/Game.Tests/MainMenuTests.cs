@@ -17,16 +17,6 @@ public class MainMenuTests : GameTest
 
 	static string Texture(string name) { return Host.Find(name).guiTexture.texture.name; }
 
-	/// <summary>Taps each button in turn, letting each page's buttons slide in first.</summary>
-	static void Go(params string[] buttons)
-	{
-		foreach (var button in buttons)
-		{
-			Tap(button);
-			Host.Run(1.5f);
-		}
-	}
-
 	[Fact]
 	public void MissionsGoThroughTheCityLevelsToADinosaurAndTheCityScene()
 	{

@@ -85,13 +85,9 @@ public class SceneButtonTests : GameTest
 		Assert.False(locks.lock2.activeSelf);
 		Assert.True(locks.lock3.activeSelf);
 
-		Tap("R_Arrow");
-		Host.Run(0.6f);
-		Tap("R_Arrow");
-		Host.Run(0.6f);
+		Go("R_Arrow", "R_Arrow");
 		Assert.Equal(30, Host.Find("Dino").transform.position.x);
-		Tap("L_Arrpw");
-		Host.Run(0.6f);
+		Go("L_Arrpw");
 		Assert.Equal(15, Host.Find("Dino").transform.position.x);
 
 		Tap("03_TriceraTops");
@@ -109,12 +105,7 @@ public class SceneButtonTests : GameTest
 		Host.Place("Levels", Vector3.zero);
 		foreach (var button in new[] { "Rarrow", "Larrow", "Level14", "Level15" })
 			Host.Add<OnBtnClick>(button);
-		Tap("Rarrow");
-		Host.Run(0.6f);
-		Tap("Rarrow");
-		Host.Run(0.6f);
-		Tap("Larrow");
-		Host.Run(0.6f);
+		Go("Rarrow", "Rarrow", "Larrow");
 		Assert.Equal(-20, Host.Find("Levels").transform.position.x);
 
 		Tap("Level15");
