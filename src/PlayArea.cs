@@ -201,6 +201,7 @@ public class PlayArea : MonoBehaviour
         // in its default state.
         if (Btn_Pause.GetScreenRect().Contains(Pos) && Is_GameStarted && HelpPopUp.btnClick == HelpPopUp.TutorialPopUp.defaultState)
         {
+            GameManagerNew.Instance.btnClick = UiPage.PausePage;
             PauseIn();
             Invoke("TimeOff", 1f);
         }
@@ -312,6 +313,7 @@ public class PlayArea : MonoBehaviour
         if (Panel_Task.GetScreenRect().Contains(Pos) && Is_Panel_Task && !HelpPopUp._helpIsDisplayed)
         {
             Is_GameStarted = true;
+            GameManagerNew.Instance.btnClick = UiPage.IngamePage;
             // The task panel is pressed
             if (Application.loadedLevelName == "City_Theme")
                 MissionsTask.GetComponent<CityTaskScript>().TaskOut();

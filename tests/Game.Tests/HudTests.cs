@@ -53,7 +53,18 @@ public class HudTests : GameTest
 	public void PauseStopsTimeWithThePauseMenuShownAndResumeOrEscapeGoOn()
 	{
 		Hud();
-		Pause();
+		Tap("Panel_Task");
+		Host.Key(KeyCode.Escape);
+		Host.Run(1.1f);
+		Assert.Equal(0, Time.timeScale);
+		Assert.Equal(0, Alpha("Btn_Pause"));
+		Host.Key(KeyCode.Escape);
+		Host.Run(1.1f);
+		Assert.Equal(1, Time.timeScale);
+		Assert.Equal(0.5f, Alpha("Btn_Pause"));
+
+		Tap("Btn_Pause");
+		Host.Run(1);
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(0.5f, Alpha("Btn_Resume"));
 		Tap("Btn_Resume");
@@ -61,14 +72,12 @@ public class HudTests : GameTest
 		Host.Run(1);
 		Assert.Equal(0, Alpha("Btn_Resume"));
 
+		Tap("Btn_Pause");
+		Host.Run(1.1f);
 		Host.Key(KeyCode.Escape);
 		Host.Run(1.1f);
-		Assert.Equal(0, Time.timeScale);
-		Assert.Equal(0.5f, Alpha("Btn_Home"));
-		Host.Key(KeyCode.Escape);
-		Host.Frame();
 		Assert.Equal(1, Time.timeScale);
-		Assert.Equal(UiPage.IngamePage, GameManagerNew.Instance.btnClick);
+		Assert.Equal(0, Alpha("Btn_Resume"));
 	}
 
 	[Fact]
