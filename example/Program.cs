@@ -37,7 +37,7 @@ static class Program
 			{
 				Run(words);
 			}
-			catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException)
+			catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException || e is InvalidCastException)
 			{
 				Console.WriteLine("can't do '{0}': {1}", line.Trim(), e.Message);
 			}
@@ -130,13 +130,15 @@ static class Program
 		}
 	}
 
-	/// <summary>A value the scene would hold: the object's tag or active state, or a public field of one of its scripts.</summary>
+	/// <summary>A value the scene would hold: the object's tag, active state or parent, or a public field of one of its scripts.</summary>
 	static void Set(GameObject go, string field, string value)
 	{
 		if (field == "tag")
 			go.tag = value;
 		else if (field == "active")
 			go.SetActive(bool.Parse(value));
+		else if (field == "parent")
+			go.transform.parent = Named(value).transform;
 		else
 		{
 			var c = scripts.Where(t => t.GetField(field) != null || t.GetProperty(field) != null).Select(t => go.GetComponent(t)).FirstOrDefault(c => c)

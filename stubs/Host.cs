@@ -59,7 +59,8 @@ namespace UnityEngine
 		/// <summary>
 		/// Puts the script on the object NAME (the script's name by default) as a scene would: every
 		/// unassigned reference, public or [SerializeField], gets the scene's object of the field's
-		/// name, else a blank placeholder named after it (arrays: 25 of them, FIELD[i]); then Awake.
+		/// name, else a blank placeholder named after it (arrays: 25 of them, FIELD[i]); a reference
+		/// to a script gets the script on that object where it holds one, else stays empty; then Awake.
 		/// </summary>
 		public static Component Add(Type script, string name = null, Vector3? at = null)
 		{
@@ -90,8 +91,10 @@ namespace UnityEngine
 		{
 			if (type == typeof(GameObject))
 				return Place(name);
+			if (typeof(MonoBehaviour).IsAssignableFrom(type))
+				return Find(name)?.GetComponent(type);
 			if (typeof(Component).IsAssignableFrom(type))
-				return Place(name).GetComponent(type) ?? Add(type, name);
+				return Place(name).GetComponent(type);
 			var asset = (Object)Activator.CreateInstance(type);
 			asset.name = name;
 			return asset;

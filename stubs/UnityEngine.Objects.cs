@@ -102,12 +102,14 @@ namespace UnityEngine
 
 		/// <summary>
 		/// The engine's own parts (a GUITexture, an AudioSource, a renderer …) are there whenever a
-		/// script reaches for them, as the scene would have given them; scripts are only found.
+		/// script reaches for them, as the scene would have given them; scripts are only found, and an
+		/// object drawn by a GUITexture has no SpriteRenderer.
 		/// </summary>
 		public Component GetComponent(Type type)
 		{
 			var c = Existing(type);
-			if (c == null && type.Namespace == typeof(GameObject).Namespace && !typeof(MonoBehaviour).IsAssignableFrom(type))
+			if (c == null && type.Namespace == typeof(GameObject).Namespace && !typeof(MonoBehaviour).IsAssignableFrom(type)
+				&& !(type == typeof(SpriteRenderer) && Existing<GUITexture>()))
 				c = Attach(type);
 			return c;
 		}

@@ -105,17 +105,12 @@ public class ScreenTests : GameTest
 		var dino = Host.Add<dinomove>();
 		dino.speed = 3;
 		var x = dino.transform.position.x;
+		Host.Add<ShareButtons>();
 		var button = Host.Add<ButtonScalingAnimation>();
+		var drawn = Host.Add<ButtonScalingAnimation>("Btn_Fb");
 		Host.Run(1);
 		Assert.Equal(x - 3, dino.transform.position.x, 3);
-
-		button.gameObject.SendMessage("OnMouseDown");
-		Host.Run(0.1f);
-		Assert.True(button.transform.localScale.x > 1);
-		Host.Run(0.2f);
-		Assert.Equal(Vector3.one, button.transform.localScale);
-
-		Host.Run(2.3f);
+		Host.Run(2.6f);
 		Assert.Equal(-180, dogs.Dog2.transform.position.z);
 		Assert.True(dogs.Dog1.activeSelf);
 		Host.Run(0.5f);
@@ -124,6 +119,15 @@ public class ScreenTests : GameTest
 		Host.Run(1.2f);
 		Assert.Equal(new Vector3(-642.8395f, -0.9273872f, 91.64172f), cam.transform.position);
 		Assert.Equal(Vector3.zero, cam.transform.localEulerAngles);
+
+		button.gameObject.SendMessage("OnMouseDown");
+		drawn.gameObject.SendMessage("OnMouseDown");
+		Host.Frame();
+		Assert.InRange(button.transform.localScale.x, 1.03f, 1.06f);
+		Assert.InRange(drawn.transform.localScale.y, 1.001f, 1.021f);
+		Host.Run(0.2f);
+		Assert.Equal(Vector3.one, button.transform.localScale);
+		Assert.Equal(Vector3.one, drawn.transform.localScale);
 	}
 
 	[Fact]
@@ -132,13 +136,12 @@ public class ScreenTests : GameTest
 		Host.Add<PlanarReflection>("Water");
 		Host.Add<WaterBase>("Water");
 		var tile = Host.Add<WaterTile>("Tile");
-		// Unassigned in the scene: the tile looks on its parent.
-		tile.reflection = null;
-		tile.waterBase = null;
 		tile.transform.parent = Host.Find("Water").transform;
+		Host.Add<PlanarReflection>("Root");
+		var root = Host.Add<WaterTile>("Root");
 		Host.Frame();
 		tile.gameObject.SendMessage("OnWillRenderObject");
-		Assert.Contains("PlanarReflection Water: tile Tile drawn", Output);
-		Assert.Contains("WaterBase Water: tile Tile drawn", Output);
+		root.gameObject.SendMessage("OnWillRenderObject");
+		Assert.Equal("PlanarReflection Water: tile Tile drawn\nWaterBase Water: tile Tile drawn\nPlanarReflection Root: tile Root drawn\n", Output.Replace("\r", ""));
 	}
 }
