@@ -147,6 +147,7 @@ public class MenuScript : MonoBehaviour
 		else if(retryBtnPress)
 		{
 		print("gone for the retry...its working");		
+			GameManagerNew.Instance.btnClick=UiPage.DinosaurSelectionPage;
 			DelayAtDinoSel();
 			DinoSelIn();
 			MenuOut();
@@ -207,7 +208,7 @@ bool Is_ComeFromArcade;
 	{
 	//dino unlock by score 	
 			if (Input.GetMouseButtonDown(0))
-            {	if(DinoCount==1&&PlayerPrefs.GetInt(MyGameprefs.TotalScore)>=1000)
+            {	if(DinoCount==1&&PlayerPrefs.GetInt(MyGameprefs.TotalScore)>=1000&&PlayerPrefs.GetString(MyGameprefs.UnLckDino2)=="false")
 				{
 				
 					if(_lockSymbol.GetScreenRect().Contains(Input.mousePosition))
@@ -221,7 +222,7 @@ bool Is_ComeFromArcade;
 						TotalScore.text=""+PlayerPrefs.GetInt(MyGameprefs.TotalScore);
 					}
 				}
-		    	if(DinoCount==2&&PlayerPrefs.GetInt(MyGameprefs.TotalScore)>=2500)
+		    	if(DinoCount==2&&PlayerPrefs.GetInt(MyGameprefs.TotalScore)>=2500&&PlayerPrefs.GetString(MyGameprefs.UnLckDino3)=="false")
 				{
 					if(_lockSymbol.GetScreenRect().Contains(Input.mousePosition))
 					{
@@ -232,7 +233,7 @@ bool Is_ComeFromArcade;
 						TotalScore.text=""+PlayerPrefs.GetInt(MyGameprefs.TotalScore);
 					}
 				}
-				if(DinoCount==3&&PlayerPrefs.GetInt(MyGameprefs.TotalScore)>=4500)
+				if(DinoCount==3&&PlayerPrefs.GetInt(MyGameprefs.TotalScore)>=4500&&PlayerPrefs.GetString(MyGameprefs.UnLckDino4)=="false")
 				{
 					if(_lockSymbol.GetScreenRect().Contains(Input.mousePosition))
 					{
@@ -243,7 +244,7 @@ bool Is_ComeFromArcade;
 						TotalScore.text=""+PlayerPrefs.GetInt(MyGameprefs.TotalScore);
 					}
 				}
-				if(DinoCount==4&&PlayerPrefs.GetInt(MyGameprefs.TotalScore)>=6000)
+				if(DinoCount==4&&PlayerPrefs.GetInt(MyGameprefs.TotalScore)>=6000&&PlayerPrefs.GetString(MyGameprefs.UnLckDino5)=="false")
 				{
 					if(_lockSymbol.GetScreenRect().Contains(Input.mousePosition))
 					{
@@ -254,7 +255,7 @@ bool Is_ComeFromArcade;
 						TotalScore.text=""+PlayerPrefs.GetInt(MyGameprefs.TotalScore);
 					}
 				}
-				if(DinoCount==5&&PlayerPrefs.GetInt(MyGameprefs.TotalScore)>=7500)
+				if(DinoCount==5&&PlayerPrefs.GetInt(MyGameprefs.TotalScore)>=7500&&PlayerPrefs.GetString(MyGameprefs.UnLckDino6)=="false")
 				{
 					if(_lockSymbol.GetScreenRect().Contains(Input.mousePosition))
 					{
@@ -265,7 +266,7 @@ bool Is_ComeFromArcade;
 						TotalScore.text=""+PlayerPrefs.GetInt(MyGameprefs.TotalScore);
 					}
 				}
-				if(DinoCount==6&&PlayerPrefs.GetInt(MyGameprefs.TotalScore)>=9000)
+				if(DinoCount==6&&PlayerPrefs.GetInt(MyGameprefs.TotalScore)>=9000&&PlayerPrefs.GetString(MyGameprefs.UnLckDino7)=="false")
 				{
 					if(_lockSymbol.GetScreenRect().Contains(Input.mousePosition))
 					{
@@ -276,7 +277,7 @@ bool Is_ComeFromArcade;
 						TotalScore.text=""+PlayerPrefs.GetInt(MyGameprefs.TotalScore);
 					}
 				}
-				if(DinoCount==7&&PlayerPrefs.GetInt(MyGameprefs.TotalScore)>=12000)
+				if(DinoCount==7&&PlayerPrefs.GetInt(MyGameprefs.TotalScore)>=12000&&PlayerPrefs.GetString(MyGameprefs.UnLckDino8)=="false")
 				{
 					if(_lockSymbol.GetScreenRect().Contains(Input.mousePosition))
 					{
@@ -288,7 +289,7 @@ bool Is_ComeFromArcade;
 					}
 				}
 				
-				if(DinoCount==8&&PlayerPrefs.GetInt(MyGameprefs.TotalScore)>=20000)
+				if(DinoCount==8&&PlayerPrefs.GetInt(MyGameprefs.TotalScore)>=20000&&PlayerPrefs.GetString(MyGameprefs.UnLckDino9)=="false")
 				{
 					if(_lockSymbol.GetScreenRect().Contains(Input.mousePosition))
 					{
@@ -479,7 +480,7 @@ bool Is_ComeFromArcade;
 		}
 		if(Btn_Home_ST.GetScreenRect().Contains(Pos))
 		{
-			Btn_Forest_ST.guiTexture.color=new Color(0.5f,0.5f,0.5f,0.2f);
+			Btn_Home_ST.guiTexture.color=new Color(0.5f,0.5f,0.5f,0.2f);
 			Sound_Button.audio.Play();
 			Is_Btn_Home_ST=true;
 		}
@@ -805,7 +806,7 @@ bool Is_ComeFromArcade;
 		}
 		
 		Is_Btn_Arrow1_ST=false;		Is_Btn_Arrow2_ST=false;
-		Btn_Forest_ST.guiTexture.color=new Color(0.5f,0.5f,0.5f,0.5f);
+		Btn_Home_ST.guiTexture.color=new Color(0.5f,0.5f,0.5f,0.5f);
 		Is_Btn_Home_ST=false;
 		Btn_Forest_ST.guiTexture.color=new Color(0.5f,0.5f,0.5f,0.5f);
 		Is_Btn_Forest_ST=false;
@@ -831,7 +832,7 @@ bool Is_ComeFromArcade;
 		{
 			DinoSelOut();
 		GameManagerNew.Instance.btnClick=UiPage.ThemeSelectionPage;
-				SelectLevelIn();
+				SelectThemeIN();
 		}
 		Is_Btn_Home_DS=false;
 		Btn_Home_DS.guiTexture.color=new Color(0.5f,0.5f,0.5f,0.5f);
@@ -1106,7 +1107,7 @@ bool Is_ComeFromArcade;
 	}
 	void SelectLevelOut()
 	{		
-		if(PlayerPrefs.GetInt(MyGameprefs.UnLckLevels1)==25)
+		if(PlayerPrefs.GetInt(MyGameprefs.UnLckLevels2)==10)
 		{
 			Btn_UnlockLevelsF.guiTexture.enabled=false;
 		}else{
@@ -1191,11 +1192,11 @@ bool Is_ComeFromArcade;
 	/// Arms dinosaur picking. Until this runs, the raycast in ButtonEventDown ignores dinosaur
 	/// taps. It is invoked 2 s after a level screen closes, and when the theme screen closes after
 	/// Arcade was chosen. This stops the tap that closed the previous screen from also picking a
-	/// dinosaur.
+	/// dinosaur. It arms only while dinosaur select is the page shown, and DinoSelOut disarms it.
 	/// </summary>
 	void DelayAtDinoSel()
 	{
-		just_delying=true;
+		just_delying=GameManagerNew.Instance.btnClick==UiPage.DinosaurSelectionPage;
 	}
 	bool just_delying;
 	/// <summary>
@@ -1240,6 +1241,7 @@ bool Is_ComeFromArcade;
 	}
 	void DinoSelOut()
 	{
+		just_delying=false;
 		if(PlayerPrefs.GetString(MyGameprefs.UnLckDino2)=="true"
 			&&PlayerPrefs.GetString(MyGameprefs.UnLckDino3)=="true"
 			&&PlayerPrefs.GetString(MyGameprefs.UnLckDino4)=="true"

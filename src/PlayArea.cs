@@ -149,8 +149,9 @@ public class PlayArea : MonoBehaviour
                     break;
                 case UiPage.PausePage:
                     GameManagerNew.Instance.btnClick = UiPage.IngamePage;
-                    // timeScale goes back to 1 before PauseOut so its tweens and the game run
-                    // again.
+                    // A TimeOff still pending from the pause is cancelled, and timeScale goes back
+                    // to 1 before PauseOut, so its tweens and the game run again.
+                    CancelInvoke("TimeOff");
                     Time.timeScale = 1f;
                     PauseOut();
                     break;
@@ -214,6 +215,7 @@ public class PlayArea : MonoBehaviour
             if (Btn_Resume.guiTexture.color.a >= 0.5f)
             {
                 GameManagerNew.Instance.btnClick = UiPage.IngamePage;
+                CancelInvoke("TimeOff");
                 Time.timeScale = 1f;
                 PauseOut();
             }
@@ -244,9 +246,11 @@ public class PlayArea : MonoBehaviour
             }
         }
 
-        if (Btn_Mg.GetScreenRect().Contains(Pos))
+        // Its own alpha stays at 0.2 once pressed, so Resume's alpha tells whether the pause menu
+        // is showing.
+        if (Btn_Mg.GetScreenRect().Contains(Pos) && Btn_Resume.guiTexture.color.a >= 0.5f)
         {
-            // The button is dimmed to 0.2 alpha while pressed, and a release restores 0.5.
+            // The button is dimmed to 0.2 alpha while pressed.
             Btn_Mg.guiTexture.color = new Color(0.5f, 0.5f, 0.5f, 0.2f);
             // Moregames
             GameConfigs.mee.ShowMoreGames();

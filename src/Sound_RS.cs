@@ -8,7 +8,8 @@ public class Sound_RS : MonoBehaviour {
 
 	/// <summary>
 	/// Static, so the on/off state lasts across scene loads. It is false at process start, which
-	/// Start treats as first launch and turns sound on.
+	/// Start treats as first launch and turns sound on, and after a mute, which Start tells apart by
+	/// the listener's volume of 0 and keeps.
 	/// </summary>
 	public static bool Sound;
 
@@ -23,6 +24,10 @@ public class Sound_RS : MonoBehaviour {
 		if(Sound)
 		{
 			
+		}
+		else if(AudioListener.volume==0)
+		{
+			guiTexture.texture = Sound_Off_Texture;
 		}
 		else
 		{

@@ -13,13 +13,15 @@ public class dogsBarkingSound : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Plays three clips one second apart, and schedules itself again in 60 seconds.
+	/// Plays three clips one second apart, and schedules itself again in 60 seconds in place of
+	/// any call still pending, so one chain of barks runs.
 	/// </summary>
 	void bark1()
 	{
 		audio.clip = barkSoind1;
 		audio.Play();
 
+		CancelInvoke("bark1");
 		Invoke("bark1",60f);
 		Invoke("bark2",1f);
 	}

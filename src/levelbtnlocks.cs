@@ -23,8 +23,8 @@ public class levelbtnlocks : MonoBehaviour {
 	
 	}
     /// <summary>
-    /// The same renderer is set 25 times, so the last pass (i = 24) decides. It shows unlocked only
-    /// when the count is 25 or more.
+    /// Each level button's renderer shows its own lock state: with a count of 3, buttons 0 to 2
+    /// show unlocked.
     /// </summary>
     void LevelCheck()
     {
@@ -35,12 +35,12 @@ public class levelbtnlocks : MonoBehaviour {
 
             if (i <= UnLckLevelCount-1)
             {
-                this.transform.gameObject.GetComponent<SpriteRenderer>().sprite = UnLockedTexture;
+                Btn_LevelsC[i].GetComponent<SpriteRenderer>().sprite = UnLockedTexture;
             }
             else
             {
 				
-                this.transform.gameObject.GetComponent<SpriteRenderer>().sprite = LockedTexture;
+                Btn_LevelsC[i].GetComponent<SpriteRenderer>().sprite = LockedTexture;
             }
         }
     }

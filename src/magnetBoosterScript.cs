@@ -7,6 +7,7 @@ public class magnetBoosterScript : MonoBehaviour {
 	/// Magnet duration in seconds, reset to 20 on every pickup.
 	/// </summary>
 	public static int magnetTime;
+	static magnetBoosterScript lastMagnet;
 	// Use this for initialization
 	void Start () {
 	
@@ -25,9 +26,11 @@ public class magnetBoosterScript : MonoBehaviour {
 			this.gameObject.SetActive(false);
 			print("magnet collected----------------");
 			PlayerScript.magnetEnabled = true;
-			// Each pickup schedules its own reset. If a second magnet is taken while one is
-			// active, the first timer ends the magnet early.
+			// Each pickup schedules its own reset and cancels the one the last pickup scheduled,
+			// so a second magnet taken while one is active lasts its full time.
 			magnetTime = 20;
+			if(lastMagnet) lastMagnet.CancelInvoke("makeMagnetFalse");
+			lastMagnet = this;
 			Invoke("makeMagnetFalse",magnetTime);
 		}
 	}

@@ -131,6 +131,11 @@ namespace UnityEngine
 			invocations.Add(new Invocation { target = b, method = method, due = time, repeat = repeat });
 		}
 
+		internal static void Cancel(MonoBehaviour b, string method)
+		{
+			invocations.RemoveAll(i => i.target == b && i.method == method);
+		}
+
 		/// <summary>A finger pressed at a point of the screen, in pixels, from the next frame on.</summary>
 		public static void Press(Vector2 point)
 		{
@@ -145,7 +150,8 @@ namespace UnityEngine
 		/// <summary>
 		/// One frame of 1/30 s: the input given, OnMouseDown to the object under a new press, Start on
 		/// scripts that have not started, Update on active enabled scripts, the Invoke calls due on
-		/// scaled time (none while Time.timeScale is 0), then the scene change asked for.
+		/// scaled time and not cancelled (none while Time.timeScale is 0), then the scene change
+		/// asked for.
 		/// </summary>
 		public static void Frame()
 		{
@@ -170,6 +176,8 @@ namespace UnityEngine
 				{
 					if (!i.target)
 						invocations.Remove(i);
+					else if (!invocations.Contains(i))
+						continue;
 					else if ((i.due -= Time.deltaTime) <= 0)
 					{
 						if (i.repeat < 0)

@@ -78,6 +78,18 @@ public class HudTests : GameTest
 		Host.Run(1.1f);
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(0, Alpha("Btn_Resume"));
+
+		Host.Key(KeyCode.Escape);
+		Host.Run(0.5f);
+		Host.Key(KeyCode.Escape);
+		Host.Run(1);
+		Assert.Equal(1, Time.timeScale);
+		Tap("Btn_Pause");
+		Host.Run(1.1f);
+		Tap("Btn_Pause");
+		Tap("Btn_Resume");
+		Host.Run(1.1f);
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]
@@ -92,7 +104,9 @@ public class HudTests : GameTest
 		Host.Run(1);
 		Tap("Btn_Retry");
 		Tap("Btn_Home");
+		Tap("Btn_Mg");
 		Assert.Equal("City_Theme", Application.loadedLevelName);
+		Assert.DoesNotContain("OpenURL", Output);
 	}
 
 	[Fact]

@@ -109,6 +109,23 @@ public class MainMenuTests : GameTest
 	}
 
 	[Fact]
+	public void HomeOnDinosaurSelectOrALevelListOpensThemesWhereNoDinosaurIsPicked()
+	{
+		Menu();
+		Go("Btn_Play", "Btn_Arcade_SM", "Btn_City_ST", "Btn_Home_DS");
+		Assert.Equal(UiPage.ThemeSelectionPage, Page);
+		Assert.Equal("(0.3, 0.26, 0)", Host.Find("Btn_City_ST").transform.position.ToString());
+		Assert.NotEqual(0, Host.Find("PathnLevelObj").transform.position.x);
+		Host.Find("Dinosaurs[0]").tag = "Dino1";
+		Tap("Dinosaurs[0]");
+		Assert.Equal("Menu", Application.loadedLevelName);
+		Go("Btn_Home_ST", "Btn_Missions_SM", "Btn_City_ST", "Btn_Home_SLC");
+		Host.Run(1);
+		Tap("Dinosaurs[0]");
+		Assert.False(PlayerPrefs.HasKey(MyGameprefs.SelectedDino));
+	}
+
+	[Fact]
 	public void SettingsAndStoreOpenAndHomeReturns()
 	{
 		var menu = Menu();
@@ -133,6 +150,7 @@ public class MainMenuTests : GameTest
 		var menu = Menu();
 		Assert.False(MenuScript.retryBtnPress);
 		Assert.False(menu.Is_MenuActive);
+		Assert.Equal(UiPage.DinosaurSelectionPage, Page);
 		Host.Find("Dinosaurs[0]").tag = "Dino1";
 		Tap("Dinosaurs[0]");
 		Assert.Equal("City_Theme", Loading_RS.levelName);
@@ -151,6 +169,9 @@ public class MainMenuTests : GameTest
 		Assert.Equal("true", PlayerPrefs.GetString(MyGameprefs.UnLckDino2));
 		Assert.Equal("500", menu.TotalScore.text);
 		Assert.False(menu._lockSymbol.enabled);
+		PlayerPrefs.SetInt(MyGameprefs.TotalScore, 1500);
+		Go("_lockSymbol");
+		Assert.Equal(1500, PlayerPrefs.GetInt(MyGameprefs.TotalScore));
 	}
 
 	[Fact]

@@ -108,6 +108,13 @@ public class PlayTests : GameTest
 		Assert.Equal(0, AudioListener.volume);
 		Tap("Sound_Btn");
 		Assert.Equal(1, AudioListener.volume);
+
+		Tap("Sound_Btn");
+		Host.Load("Settings");
+		sound = Host.Add<Sound_RS>();
+		Host.Frame();
+		Assert.Equal(0, AudioListener.volume);
+		Assert.Equal("Sound_Off_Texture", sound.guiTexture.texture.name);
 	}
 
 	[Fact]
