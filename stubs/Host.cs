@@ -150,8 +150,7 @@ namespace UnityEngine
 		/// <summary>
 		/// One frame of 1/30 s: the input given, OnMouseDown to the object under a new press, Start on
 		/// scripts that have not started, Update on active enabled scripts, the Invoke calls due on
-		/// scaled time and not cancelled (none while Time.timeScale is 0), then the scene change
-		/// asked for.
+		/// scaled time (none while Time.timeScale is 0), then the scene change asked for.
 		/// </summary>
 		public static void Frame()
 		{
@@ -176,8 +175,6 @@ namespace UnityEngine
 				{
 					if (!i.target)
 						invocations.Remove(i);
-					else if (!invocations.Contains(i))
-						continue;
 					else if ((i.due -= Time.deltaTime) <= 0)
 					{
 						if (i.repeat < 0)
