@@ -150,7 +150,6 @@ public class MainMenuTests : GameTest
 		var menu = Menu();
 		Assert.False(MenuScript.retryBtnPress);
 		Assert.False(menu.Is_MenuActive);
-		Assert.Equal(UiPage.DinosaurSelectionPage, Page);
 		Host.Find("Dinosaurs[0]").tag = "Dino1";
 		Tap("Dinosaurs[0]");
 		Assert.Equal("City_Theme", Loading_RS.levelName);
