@@ -21,7 +21,7 @@ public class Upgrade_Scroll : MonoBehaviour {
 	public Camera Camera_Popup;
 
 	private float Diff_Y;
-	private float Init_X;
+	private float Init_Y;
 	private float Offset;
 	private bool MouseClickDown;
 	private bool isMoving;
@@ -46,8 +46,7 @@ public class Upgrade_Scroll : MonoBehaviour {
 				Is_OnTexture = true;
 			}
 			
-			// Despite its name, Init_X holds the last pointer y.
-			Init_X = Input.mousePosition.y;
+			Init_Y = Input.mousePosition.y;
 			MouseClickDown = true;
 		}
 		
@@ -59,8 +58,8 @@ public class Upgrade_Scroll : MonoBehaviour {
 		
 		if (MouseClickDown && Is_OnTexture) 
 		{
-			Diff_Y = Input.mousePosition.y - Init_X;
-			Init_X = Input.mousePosition.y;
+			Diff_Y = Input.mousePosition.y - Init_Y;
+			Init_Y = Input.mousePosition.y;
 			// Example: a 20-pixel move in one frame gives Offset 0.02, so the list moves 0.02 ×
 			// SpeedScroll.
 			Offset = Diff_Y * 0.001f;
