@@ -9,7 +9,7 @@ public class PlayArea : MonoBehaviour
     /// Set in Awake so other scripts can call LevelCompleteIn, LevelFailIn and TimesUpIn. With more
     /// than one instance, the last one to wake is kept.
     /// </summary>
-    public static PlayArea mYScript;
+    public static PlayArea myScript;
 
     public GUIText Text_Time;
     public GUIText Text_Score;
@@ -92,15 +92,15 @@ public class PlayArea : MonoBehaviour
     private int count;
     void Awake()
     {
-        mYScript = this;
+        myScript = this;
     }
     void Start()
     {
         // On first run level 1 is stored as unlocked, so there is always at least one playable
         // level.
-        if (PlayerPrefs.HasKey("UnLckLevels1") == false)
+        if (PlayerPrefs.HasKey(MyGameprefs.UnLckLevels1) == false)
         {
-            PlayerPrefs.SetInt("UnLckLevels1", 1);
+            PlayerPrefs.SetInt(MyGameprefs.UnLckLevels1, 1);
         }
         isLevelFail = false;
         isLevelComplete = false;
@@ -172,9 +172,9 @@ public class PlayArea : MonoBehaviour
 
         // Refreshed every frame from the active theme's task script. Any scene other than
         // City_Theme reads ForestTaskScript, so it must exist there.
-        if ((gameMode != 1))
+        if (gameMode != 1)
         {
-            if ((Application.loadedLevelName == "City_Theme"))
+            if (Application.loadedLevelName == "City_Theme")
             {
                 Text_TargetCount.text = "" + CityTaskScript.myScript.TargetCountDone + " / " + CityTaskScript.myScript.TargetCount;
             }
@@ -457,7 +457,7 @@ public class PlayArea : MonoBehaviour
         iTween.FadeTo(Btn_JoyStic2.gameObject, iTween.Hash("alpha", 0.5, "time", 0.2f, "delay", 0.5, "easetype", iTween.EaseType.linear));
         iTween.FadeTo(Btn_JoyStic3.gameObject, iTween.Hash("alpha", 0.25, "time", 0.2f, "delay", 0.5, "easetype", iTween.EaseType.linear));
         iTween.FadeTo(Btn_JoyStic4.gameObject, iTween.Hash("alpha", 0.25, "time", 0.2f, "delay", 0.5, "easetype", iTween.EaseType.linear));
-        if ((Application.platform == RuntimePlatform.IPhonePlayer))
+        if (Application.platform == RuntimePlatform.IPhonePlayer)
         {
            
         }
@@ -479,7 +479,7 @@ public class PlayArea : MonoBehaviour
     public void LevelCompleteIn()
     {
         Sound_LevelComp.audio.Play();
-        if ((Application.loadedLevelName == "City_Theme"))
+        if (Application.loadedLevelName == "City_Theme")
             DinoController.myScript.MakeIdle();
         else
             DinoCtrl_F.myScript.MakeIdle();
@@ -512,7 +512,7 @@ public class PlayArea : MonoBehaviour
         CheckUnLocks();
         Application.LoadLevel("Win");
         iTween.FadeTo(PopUpLevelComplete.gameObject, iTween.Hash("alpha", 0, "time", 0.2f, "delay", 0, "easetype", iTween.EaseType.linear));
-        if ((Application.platform == RuntimePlatform.IPhonePlayer))
+        if (Application.platform == RuntimePlatform.IPhonePlayer)
         {
            
         }
@@ -529,7 +529,7 @@ public class PlayArea : MonoBehaviour
         iTween.MoveTo(Btn_Retry_Lc.gameObject, iTween.Hash("x", 0.4, "y", 0.5, "time", 0.25f, "islocal", true, "delay", 0.5, "easetype", iTween.EaseType.linear));
         iTween.MoveTo(Btn_Home_Lc.gameObject, iTween.Hash("x", 0.4, "y", 0.3, "time", 0.25f, "islocal", true, "delay", 0.5, "easetype", iTween.EaseType.linear));
         iTween.MoveTo(Btn_Mg_LC.gameObject, iTween.Hash("x", 0.4, "y", 0.1, "time", 0.25f, "islocal", true, "delay", 0.5, "easetype", iTween.EaseType.linear));
-        if ((Application.loadedLevelName == "City_Theme"))
+        if (Application.loadedLevelName == "City_Theme")
         {
             // The end score is copied as text from the current theme's in-game score label.
             Text_Score_Lc.text = DinoCollider.myScript.Text_ScoreInGame.text;
@@ -543,17 +543,17 @@ public class PlayArea : MonoBehaviour
         iTween.MoveTo(Btn_RateUs.gameObject, iTween.Hash("x", 0.02, "time", 0.25f, "islocal", true, "delay", 0.8, "easetype", iTween.EaseType.linear));
 
         // The ad is requested one second after the popup animation starts.
-        Invoke("levelConpleteAdd", 1f);
+        Invoke("levelCompleteAd", 1f);
 
     }
 
-    void levelConpleteAdd()
+    void levelCompleteAd()
     {
         GameConfigs.mee.ShowAd();
         print("Level Complete Ad Here");
 
     }
-    void levelFailAdd()
+    void levelFailAd()
     {
         GameConfigs.mee.ShowAd();
         Debug.Log("Level fail add");
@@ -582,7 +582,7 @@ public class PlayArea : MonoBehaviour
         
 
         Application.LoadLevel("Fail");
-        if ((Application.loadedLevelName == "City_Theme"))
+        if (Application.loadedLevelName == "City_Theme")
         DinoController.myScript.MakeIdle();
         else 
         DinoCtrl_F.myScript.MakeIdle();
@@ -622,7 +622,7 @@ public class PlayArea : MonoBehaviour
         iTween.MoveTo(Btn_Mg_LF.gameObject, iTween.Hash("x", 0.4, "y", 0.1, "time", 0.25f, "islocal", true, "delay", 0.5, "easetype", iTween.EaseType.linear));
 
         // As with level complete, the ad is requested one second after the popup starts.
-        Invoke("levelFailAdd", 1f);
+        Invoke("levelFailAd", 1f);
     }
 
     void LFBtnsAnimIn()
@@ -645,7 +645,7 @@ public class PlayArea : MonoBehaviour
     public void TimesUpIn()
     {
         Sound_TimeUp.audio.Play();
-        if ((Application.loadedLevelName == "City_Theme"))
+        if (Application.loadedLevelName == "City_Theme")
         {
             Text_Score_Lc.text = DinoCollider.myScript.Text_ScoreInGame.text;
         }
@@ -682,7 +682,7 @@ public class PlayArea : MonoBehaviour
     void CheckUnLocks()
     {
 
-        if ((Application.loadedLevelName == "City_Theme"))
+        if (Application.loadedLevelName == "City_Theme")
         {
             if (CityTaskScript.myScript.CurrentLevel >= PlayerPrefs.GetInt(MyGameprefs.UnLckLevels1))
             {
