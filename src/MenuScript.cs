@@ -580,11 +580,11 @@ bool Is_ComeFromArcade;
 				DinoSelection();
 				}
 			}
-				 // The pick only counts after DelayAtDinoSel has set just_delying. Dino1 is always
+				 // The pick only counts after DelayAtDinoSel has set isDinoPickArmed. Dino1 is always
 				 // selectable. Dino2 to Dino9 need their UnLckDino pref to be the string "true".
 				 // SelectedDino is stored 1-based, and CheckTheme then loads the game straight
 				 // away.
-				 if(Physics.Raycast(ray,out hit,10000f)&&just_delying==true)
+				 if(Physics.Raycast(ray,out hit,10000f)&&isDinoPickArmed==true)
 					{
 						if(hit.transform.tag=="Dino1")
 						{
@@ -1196,9 +1196,9 @@ bool Is_ComeFromArcade;
 	/// </summary>
 	void DelayAtDinoSel()
 	{
-		just_delying=GameManagerNew.Instance.btnClick==UiPage.DinosaurSelectionPage;
+		isDinoPickArmed=GameManagerNew.Instance.btnClick==UiPage.DinosaurSelectionPage;
 	}
-	bool just_delying;
+	bool isDinoPickArmed;
 	/// <summary>
 	/// Enters dinosaur select. The Unlock All button is hidden only when UnLckDino2 to UnLckDino9
 	/// are all "true". The total score label is refreshed from prefs on entry.
@@ -1241,7 +1241,7 @@ bool Is_ComeFromArcade;
 	}
 	void DinoSelOut()
 	{
-		just_delying=false;
+		isDinoPickArmed=false;
 		if(PlayerPrefs.GetString(MyGameprefs.UnLckDino2)=="true"
 			&&PlayerPrefs.GetString(MyGameprefs.UnLckDino3)=="true"
 			&&PlayerPrefs.GetString(MyGameprefs.UnLckDino4)=="true"
