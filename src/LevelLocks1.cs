@@ -12,13 +12,13 @@ public class LevelLocks1 : MonoBehaviour {
 		int Number = PlayerPrefs.GetInt (MyGameprefs.UnLckLevels1);
 		// Only locks 11 to 20 are handled here. Lock N is hidden when the count is at least N, so
 		// a count of 13 hides Lock11 to Lock13.
-		for (int VarLevel =11 ; VarLevel<= 20 ; VarLevel++) 
+		for (int Level =11 ; Level<= 20 ; Level++) 
 		{
-			GameObject LOck = GameObject.Find("Lock"+VarLevel);
+			GameObject Lock = GameObject.Find("Lock"+Level);
 			
-			if(Number >= VarLevel)
+			if(Number >= Level)
 			{
-				LOck.SetActive(false);		
+				Lock.SetActive(false);		
 			}
 		}
 
