@@ -9,10 +9,8 @@ public class UnityAdsExample : MonoBehaviour
     [SerializeField] string					   iosGameId     = "YOUR_IOS_GAME_ID";
     void Start () 
     {
-        string gameId = null;
-
         // Always uses the Android id, whatever the platform, so iosGameId is never read here.
-        gameId = androidGameId;
+        string gameId = androidGameId;
 
         // Skips setup where ads are unsupported and avoids a second Initialize when the scene
         // reloads.
